@@ -11,15 +11,15 @@ public class Score : MonoBehaviour {
         // PlayerPrefs.GetFloat returns 0 when "coins" was never saved, so a first session starts
         // at zero.
         this.totalCoins = PlayerPrefs.GetFloat("coins");
-        ((Component)((Component)this).transform).guiText.text = "COINS: " + this.totalCoins.ToString();
+        this.transform.guiText.text = "COINS: " + this.totalCoins.ToString();
     }
 
     public virtual void getCoin() {
-        ((Component)this).audio.PlayOneShot(this.coinSound);
+        this.audio.PlayOneShot(this.coinSound);
         this.totalCoins = this.totalCoins + 1;
         // Saving on every pickup keeps the total across sessions even if the game quits without a
         // clean shutdown.
         PlayerPrefs.SetFloat("coins", this.totalCoins);
-        ((Component)((Component)this).transform).guiText.text = "COINS: " + this.totalCoins.ToString();
+        this.transform.guiText.text = "COINS: " + this.totalCoins.ToString();
     }
 }
